@@ -28,9 +28,9 @@ namespace Blazorise
         [Parameter]
         public RenderFragment ChildContent { get; set; }
 
-        protected static string ColorClass(string prefix, Color color)
+        protected static string ColorClass(Color color)
         {
-            return color == Color.None ? "" : $" {prefix}-{color.ToString().ToLowerInvariant()}";
+            return color == Color.None ? "" : $" btn-{color.ToString().ToLowerInvariant()}";
         }
     }
 }
