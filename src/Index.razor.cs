@@ -70,7 +70,7 @@ namespace Blazor_Bootstrap1.Pages
                 card.AddAttribute(4, "ChildContent", (RenderFragment)(body =>
                 {
                     body.OpenComponent<CardTitle>(0);
-                    body.AddAttribute(1, "Size", (int?)5);
+                    body.AddAttribute(1, "Size", 5);
                     body.AddAttribute(2, "ChildContent", TextFragment("Exemplo de Card"));
                     body.CloseComponent();
 
